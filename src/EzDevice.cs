@@ -169,6 +169,6 @@ public class EzDevice
 
 	public static bool CheckMicrophone()
 	{
-		return true;
+		return Microphone.devices.Length > 0;
 	}
 }

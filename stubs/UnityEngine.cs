@@ -2,6 +2,7 @@
 // The host (the example, the tests) plays the Unity player by setting its player settings and device state.
 using System;
 using System.IO;
+using System.Linq;
 using System.Net.NetworkInformation;
 
 namespace UnityEngine
@@ -54,6 +55,16 @@ namespace UnityEngine
 			Directory.CreateDirectory (folder);
 			File.WriteAllText (Path.Combine (folder, key), value);
 		}
+	}
+
+	public static class Microphone
+	{
+		/// <summary>
+		/// The capture devices in ALSA's list of PCM devices, where this machine has one; else none.
+		/// </summary>
+		public static string[] devices = File.Exists ("/proc/asound/pcm")
+			? File.ReadAllLines ("/proc/asound/pcm").Where (l => l.Contains (": capture")).Select (l => l.Split (" : ")[1]).ToArray ()
+			: new string[0];
 	}
 
 	/// <summary>

@@ -77,4 +77,13 @@ public class EzTests
 			Assert.True (Guid.TryParse (EzDevice.GetUniqueID (), out _));
 		}
 	}
+
+	[Fact]
+	public void MicrophoneIsThereWhereADeviceIsListed ()
+	{
+		Microphone.devices = new string[0];
+		Assert.False (EzDevice.CheckMicrophone ());
+		Microphone.devices = new[] { "USB Audio" };
+		Assert.True (EzDevice.CheckMicrophone ());
+	}
 }
