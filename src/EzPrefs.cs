@@ -12,10 +12,10 @@ public class EzPrefs
 
 	public static string GetString (string key, string defaultValue, bool encrypted)
 	{
-		string value = PlayerPrefs.GetString (key, null);
-		if (value == null) {
+		if (!PlayerPrefs.HasKey (key)) {
 			return defaultValue;
 		}
+		string value = PlayerPrefs.GetString (key, defaultValue);
 		return encrypted ? EzCrypto.Decrypt (value) : value;
 	}
 

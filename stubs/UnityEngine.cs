@@ -44,10 +44,14 @@ namespace UnityEngine
 	{
 		public static string folder = Path.Combine (Environment.GetFolderPath (Environment.SpecialFolder.LocalApplicationData), "PlayerPrefs");
 
+		public static bool HasKey (string key)
+		{
+			return File.Exists (Path.Combine (folder, key));
+		}
+
 		public static string GetString (string key, string defaultValue)
 		{
-			string path = Path.Combine (folder, key);
-			return File.Exists (path) ? File.ReadAllText (path) : defaultValue;
+			return HasKey (key) ? File.ReadAllText (Path.Combine (folder, key)) : defaultValue;
 		}
 
 		public static void SetString (string key, string value)
